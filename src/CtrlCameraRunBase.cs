@@ -75,6 +75,8 @@ namespace Calnoren.UI.Device.Winform
             Device = device;
 
             InitialToolBarVisible(); //初始化工具栏显示
+            // Mono sizes a tool strip text box to its text, which leaves the empty box with no width.
+            tsTxtExposure.Control.MinimumSize = new Size(100, 0);
 
             //显示设备下支持的操作配置类型
             var deviceAttr = Camera.GetType().GetCustomAttribute<DeviceAttribute>();
@@ -355,6 +357,10 @@ namespace Calnoren.UI.Device.Winform
         private void tsmiShowOpBar_CheckedChanged(object sender, EventArgs e)
         {
             IsShowOperationBar = tsmiShowOpBar.Checked;
+            // Under Mono a tool strip hidden before its panel was shown is drawn, and makes room in
+            // the container, only once it is added to the panel anew.
+            toolStripContainer1.TopToolStripPanel.Controls.Remove(toolStripOperation);
+            toolStripContainer1.TopToolStripPanel.Controls.Add(toolStripOperation);
         }
 
         private void tsmiShowElements_CheckedChanged(object sender, EventArgs e)

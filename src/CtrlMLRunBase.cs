@@ -169,11 +169,9 @@ namespace Calnoren.UI.Device.Winform
                 {
                         display.MaximumSize = new Size(0,u.AreaSize.Height);
                 }
-                // When both spans are 1 this assignment overwrites the height limit set just
-                // above, so only the width limit remains.
                 if (u.ColSpan == 1)
                 {
-                        display.MaximumSize = new Size(u.AreaSize.Width,0);
+                        display.MaximumSize = new Size(u.AreaSize.Width,display.MaximumSize.Height);
                 }
                 display.DisplayId = u.DisplayId;
                 display.GridCell = u;

@@ -159,11 +159,11 @@ namespace Calnoren.UI.Device.Winform
                     // With no matching item, the indicator keeps its previous state.
                     if (ioItem != null)
                     {
-                        // IsOutputReversed governs inputs too. When it is false an Off value
-                        // lights the indicator; when it is true an On value does.
+                        // IsOutputReversed governs inputs too. When it is false an On value
+                        // lights the indicator; when it is true an Off value does.
                         ioc.IsOn = MotionCard.IConfig.IsOutputReversed
-                            ? ioItem.IOValue == EnumHelper.IOValue.On
-                            : ioItem.IOValue == EnumHelper.IOValue.Off;
+                            ? ioItem.IOValue == EnumHelper.IOValue.Off
+                            : ioItem.IOValue == EnumHelper.IOValue.On;
                     }
                 }
             }
@@ -178,8 +178,8 @@ namespace Calnoren.UI.Device.Winform
                     if (ioItem != null)
                     {
                         ioc.IsOn = MotionCard.IConfig.IsOutputReversed
-                            ? ioItem.IOValue == EnumHelper.IOValue.On
-                            : ioItem.IOValue == EnumHelper.IOValue.Off;
+                            ? ioItem.IOValue == EnumHelper.IOValue.Off
+                            : ioItem.IOValue == EnumHelper.IOValue.On;
                     }
                 }
             }
