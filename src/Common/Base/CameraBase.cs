@@ -15,6 +15,8 @@ namespace Calnoren.Common.Base
     {
         private volatile EnumHelper.CameraOpMode _opMode = EnumHelper.CameraOpMode.Snap;
 
+        private readonly object _videoLock = new object();
+
         private Task _videoTask;
 
         public event Action<CameraBase, Bitmap, string> OnImageUpdated;
@@ -37,7 +39,7 @@ namespace Calnoren.Common.Base
                 OnCameraOpModeChanged?.Invoke();
                 if (value == EnumHelper.CameraOpMode.Video && CurrentState == EnumHelper.DeviceState.Opened)
                 {
-                    lock (ImageShowedHandle)
+                    lock (_videoLock)
                     {
                         if (_videoTask == null || _videoTask.IsCompleted)
                         {
