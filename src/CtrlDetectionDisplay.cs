@@ -17,7 +17,6 @@ namespace Calnoren.UI.Device.Winform
         private readonly object _resultLock = new object();
         private Bitmap _newImage;
         private List<IShapeElement> _newElements;
-        private bool _hasNewResult;
         private Bitmap _shownImage;
         private List<IShapeElement> _shownElements = new List<IShapeElement>();
 
@@ -62,7 +61,6 @@ namespace Calnoren.UI.Device.Winform
             {
                 _newImage = image;
                 _newElements = elements;
-                _hasNewResult = true;
             }
         }
 
@@ -75,10 +73,10 @@ namespace Calnoren.UI.Device.Winform
             List<IShapeElement> elements;
             lock (_resultLock)
             {
-                if (!_hasNewResult) return;
-                _hasNewResult = false;
+                if (_newImage == null) return;
                 image = _newImage;
                 elements = _newElements;
+                _newImage = null;
             }
             RefreshDetectionResult(image, elements);
         }
