@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Calnoren.Common.Base;
 using Calnoren.Common.Model;
 using Calnoren.Devices.Sim;
+using Calnoren.UI.Model.Winform;
 using Xunit;
 
 namespace Calnoren.UI.Device.Winform.Tests
@@ -91,10 +92,10 @@ namespace Calnoren.UI.Device.Winform.Tests
 
             Get<Button>(panel, "btnExecuteOpConfig").PerformClick();
 
-            var canvas = Get<Control>(displays[1], "cvDisplay") as Model.Winform.Canvas;
+            var canvas = Get<Canvas>(displays[1], "cvDisplay");
             WaitUntil(() => canvas.Elements.Count == 1);
             Assert.Equal(Square, SingleRect(canvas.Elements));
-            Assert.Empty(((Model.Winform.Canvas)Get<Control>(displays[0], "cvDisplay")).Elements);
+            Assert.Empty(Get<Canvas>(displays[0], "cvDisplay").Elements);
         }
 
         [Fact]
@@ -125,13 +126,13 @@ namespace Calnoren.UI.Device.Winform.Tests
             Show(panel);
             var display = Displays(panel)[0];
             _ml.Run(new MLOperationConfigBase { ImagePath = SaveImage("a.png", true), DisplayId = "D1" });
-            WaitUntil(() => ((Model.Winform.Canvas)Get<Control>(display, "cvDisplay")).Elements.Count == 1);
+            WaitUntil(() => Get<Canvas>(display, "cvDisplay").Elements.Count == 1);
 
             Get<ToolStripMenuItem>(display, "tsmiIndividualShow").PerformClick();
             Pump(200);
 
             var individual = OpenForm("显示1").Controls.OfType<FrmIndividualShow>().Single();
-            var canvas = (Model.Winform.Canvas)Get<Control>(Get<CtrlDetectionDisplay>(individual, "detectDisplay"), "cvDisplay");
+            var canvas = Get<Canvas>(Get<CtrlDetectionDisplay>(individual, "detectDisplay"), "cvDisplay");
             Assert.Equal(Square, SingleRect(canvas.Elements));
         }
 
