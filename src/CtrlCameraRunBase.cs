@@ -133,8 +133,9 @@ namespace Calnoren.UI.Device.Winform
                         else //元素更新在前、图片更新在后时，这里先不更新基元
                         {
                             // Elements arrived before their image: buffer them by setId and apply
-                            // them when that image arrives. A later set with the same setId
-                            // replaces the earlier one.
+                            // them when that image arrives. Only the latest set is kept, so sets
+                            // whose image was passed over or never came do not pile up.
+                            _eleBufferDict.Clear();
                             _eleBufferDict[setId] = new List<IShapeElement>(eleList);
                         }
                     }
@@ -182,11 +183,14 @@ namespace Calnoren.UI.Device.Winform
                     _showTime = dt;
                 }
                 //这里下面的写法目前是为了保证元素更新与图片更新的顺序对应关系
-                if (!string.IsNullOrWhiteSpace(setId) && _eleBufferDict.ContainsKey(setId)) //先不更新基元
+                lock (eleUpdateLock)
                 {
-                    CvImage.Elements.Clear();
-                    _eleBufferDict[setId].ForEach(e => CvImage.Elements.Add(e));
-                    _eleBufferDict.Remove(setId);
+                    if (!string.IsNullOrWhiteSpace(setId) && _eleBufferDict.ContainsKey(setId)) //先不更新基元
+                    {
+                        CvImage.Elements.Clear();
+                        _eleBufferDict[setId].ForEach(e => CvImage.Elements.Add(e));
+                        _eleBufferDict.Remove(setId);
+                    }
                 }
             }
         }
@@ -210,13 +214,13 @@ namespace Calnoren.UI.Device.Winform
         /// <param name="e"></param>
         private void tssBtnCameraOp_Click(object sender, EventArgs e)
         {
-            // Snapshot only when the camera is opened and in snap mode; in every other case the
-            // not-opened message is shown, including for an opened camera in video mode.
+            // Snapshot only when the camera is opened and in snap mode; the not-opened message is
+            // shown only when the camera is not opened, and an opened camera in video mode does nothing.
             if (Camera.CurrentState == EnumHelper.DeviceState.Opened && Camera.OpMode == EnumHelper.CameraOpMode.Snap)
             {
                 Camera.Snapshot();
             }
-            else
+            else if (Camera.CurrentState != EnumHelper.DeviceState.Opened)
             {
                 MessageBox.Show(Camera.Name + "不在开启状态");
             }
@@ -415,7 +419,7 @@ namespace Calnoren.UI.Device.Winform
         private void tsbtnDeviceReset_Click(object sender, EventArgs e)
         {
             //重连就是用断开连接逻辑，然后回连
-            FrmDeviceReset dr = new FrmDeviceReset(this.Device);
+            using FrmDeviceReset dr = new FrmDeviceReset(this.Device);
             // Modal, so the panel cannot be used while the reset dialog is open.
             dr.ShowDialog();
         }

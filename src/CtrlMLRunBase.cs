@@ -27,7 +27,7 @@ namespace Calnoren.UI.Device.Winform
         /// </summary>
         private int cols = 1;
         
-        private List<CtrlDetectionDisplay> displayList = null;
+        private List<CtrlDetectionDisplay> displayList = new List<CtrlDetectionDisplay>();
         
         /// <summary>
         /// Signalled once Load has built the grid; ApplyPersistenceSet blocks on it so saved
@@ -92,9 +92,9 @@ namespace Calnoren.UI.Device.Winform
         public override void OnCustomizedDispose()
         {
             base.OnCustomizedDispose();
-            // displayList is only created by InitialLayout, so disposing before Load, or with no
-            // initial config, finds it null.
+            // Before Load, or with no initial config, displayList is still empty.
             displayList.ForEach(u => u.CustomizedDispose());
+            _loadDoneHandle.Dispose();
         }
         public int Rows
         {
@@ -134,9 +134,9 @@ namespace Calnoren.UI.Device.Winform
             if(iConfig == null)
                 return;
             // Grid size is the furthest right and bottom edge of any cell, e.g. a cell at X=1 with
-            // Width=2 gives 3 columns. An empty settings collection makes Max throw.
-            Cols = iConfig.DetectionDisplaySettingCollection.Max(u => u.AreaRect.X + u.AreaRect.Width);
-            Rows = iConfig.DetectionDisplaySettingCollection.Max(u => u.AreaRect.Y + u.AreaRect.Height);
+            // Width=2 gives 3 columns. An empty settings collection gives a 1 x 1 grid.
+            Cols = iConfig.DetectionDisplaySettingCollection.Max(u => (int?)(u.AreaRect.X + u.AreaRect.Width)) ?? 1;
+            Rows = iConfig.DetectionDisplaySettingCollection.Max(u => (int?)(u.AreaRect.Y + u.AreaRect.Height)) ?? 1;
             tableDisplay.ColumnCount = Cols;
             tableDisplay.RowCount = Rows;
             tableDisplay.ColumnStyles.Clear();
@@ -221,20 +221,20 @@ namespace Calnoren.UI.Device.Winform
         /// <summary>
         /// Called every 100 ms; RefreshInterval is in milliseconds, so 500 refreshes the displays
         /// every 5th call. An interval of 0 or less refreshes on every call, and one below 100
-        /// divides to 0, which also refreshes every call.
+        /// divides to 0, which also refreshes every call. With no initial config nothing is refreshed.
         /// </summary>
         public override void RefreshUIIn100()
         {
             _refreshTimes++;
             bool freshable = false;
-            if (ML.IConfig.RefreshInterval <= 0)
+            if (ML.IConfig?.RefreshInterval <= 0)
             {
                 freshable = true;
             }
             else
             {
                 //若大于刷新间隔时触发
-                if (_refreshTimes >= (ML.IConfig.RefreshInterval / 100))
+                if (_refreshTimes >= (ML.IConfig?.RefreshInterval / 100))
                 {
                     _refreshTimes = 0;
                     freshable = true;

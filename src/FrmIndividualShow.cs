@@ -46,7 +46,7 @@ namespace Calnoren.UI.Device.Winform
 
         private void FrmIndividualShow_Load(object sender, EventArgs e)
         {
-            detectDisplay.RefreshDetectionResult(TempImage, EleList);
+            detectDisplay?.RefreshDetectionResult(TempImage, EleList);
         }
     }
 }

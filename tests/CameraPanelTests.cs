@@ -199,11 +199,13 @@ namespace Calnoren.UI.Device.Winform.Tests
             Show(panel);
             var elements = new List<IShapeElement> { new RectangleElement { Rect = new Rectangle(1, 1, 5, 5) } };
 
+            panel.Elements(new List<IShapeElement> { new RectangleElement() }, "set whose image never comes");
             panel.Elements(elements, "set1");
             Assert.Empty(panel.CvImage.Elements);
 
             panel.Image(new Bitmap(8, 8), "set1");
             Assert.Equal(elements, panel.CvImage.Elements);
+            Assert.Empty(Get<Dictionary<string, List<IShapeElement>>>(panel, "_eleBufferDict"));
         }
 
         [Fact]

@@ -78,6 +78,23 @@ namespace Calnoren.UI.Device.Winform.Tests
         }
 
         [Fact]
+        public void APanelWithNoDisplaysLoadsRefreshesAndDisposes()
+        {
+            new CtrlMLRunBase(_ml).Dispose();
+            var noConfig = new CtrlMLRunBase(new SimDetectionEngine { Name = "检测2" });
+            var noSettings = new CtrlMLRunBase(new SimDetectionEngine { Name = "检测3", InitialConfig = new MLInitialConfigBase() });
+
+            Show(noConfig);
+            Show(noSettings);
+            Pump(300);
+
+            Assert.Empty(Displays(noSettings));
+            Assert.Equal(1, Get<TableLayoutPanel>(noSettings, "tableDisplay").ColumnCount);
+            noSettings.ApplyPersistenceSet();
+            noConfig.Dispose();
+        }
+
+        [Fact]
         public void ExecuteOpConfigShowsTheResultOnTheDisplayWithItsId()
         {
             var panel = new CtrlMLRunBase(_ml);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
@@ -16,9 +17,18 @@ namespace Calnoren.UI.Device.Winform.Tests
     /// </summary>
     public abstract class UiTest : IDisposable
     {
+        private readonly List<Exception> _uiErrors = new List<Exception>();
+
         protected UiTest()
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // An exception on the UI thread fails the test instead of opening the error dialog.
+            Application.ThreadException += OnUiError;
+        }
+
+        private void OnUiError(object sender, ThreadExceptionEventArgs e)
+        {
+            _uiErrors.Add(e.Exception);
         }
 
         protected static Form Show(Control panel)
@@ -76,6 +86,8 @@ namespace Calnoren.UI.Device.Winform.Tests
             {
                 form.Dispose();
             }
+            Application.ThreadException -= OnUiError;
+            Assert.Empty(_uiErrors);
         }
     }
 }
