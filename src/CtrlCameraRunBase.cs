@@ -267,16 +267,16 @@ namespace Calnoren.UI.Device.Winform
 
         private void tsBtnModifyExposure_Click(object sender, EventArgs e)
         {
-            var className = tsTxtExposure.Text.Trim();
+            var exposureText = tsTxtExposure.Text.Trim();
             // Text that does not parse as a number, or a camera that is not opened, leaves the
             // exposure unchanged without any message.
-            if (float.TryParse(className, out float fvalue))
+            if (float.TryParse(exposureText, out float exposure))
             {
                 if (Camera.CurrentState == EnumHelper.DeviceState.Opened)
                 {
                     // Only Exposure is set here; other settings keep the defaults of
                     // CameraOperationConfigBase.
-                    Camera.UploadOperationConfig(new CameraOperationConfigBase { Exposure = fvalue });
+                    Camera.UploadOperationConfig(new CameraOperationConfigBase { Exposure = exposure });
                 }
             }
         }
