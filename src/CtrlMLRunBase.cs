@@ -79,7 +79,7 @@ namespace Calnoren.UI.Device.Winform
             {
                 try
                 {
-                    var rd = ML.Run(OpConfig);
+                    ML.Run(OpConfig);
                     
                 }
                 catch (Exception e)
@@ -252,7 +252,7 @@ namespace Calnoren.UI.Device.Winform
         public override IDockPersistenceParam GetPersistenceParam()
         {
             base.GetPersistenceParam();
-            ((PersistenceParam as MLRunFormPersistenceParam).PList) =
+            (PersistenceParam as MLRunFormPersistenceParam).PList =
                 displayList.Select(u => u.GetPersistence()).ToList();
             return PersistenceParam;
         }
@@ -278,8 +278,8 @@ namespace Calnoren.UI.Device.Winform
 
         private void btnBatchRun_Click(object sender, EventArgs e)
         {
-            var frm = new FrmMLBatchRun((Device as IDevice));
-            frm.Text = (Device as IDevice).Name + "_批量检测";
+            var frm = new FrmMLBatchRun(Device);
+            frm.Text = Device.Name + "_批量检测";
             RunCtrlNewPage(frm);
         }
     }
